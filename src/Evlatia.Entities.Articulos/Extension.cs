@@ -53,9 +53,9 @@ namespace Evlatia.Entities
             //--
             _nombre = string.Empty;
             //--
-            _tipo = TipoEntrega.Sucursal;
+            _tipo = TipoEntrega.SUCURSAL;
             //--
-            _status = Status.A;
+            _status = Status.ACTIVO;
         }
 
 
@@ -149,7 +149,7 @@ namespace Evlatia.Entities
             //--
             _tipo = TipoEntregaHelper.FromReader(reader, "CveEntrega", "S");
             //--
-            _status = GetStatus(reader, "cvestatus", Status.A);
+            _status = GetStatus(reader, "cvestatus", Status.ACTIVO);
 
             //--
             if (_caracteristica == null)

@@ -43,11 +43,11 @@ namespace Evlatia.Entities
             //--
             _nombre = string.Empty;
             //--
-            _origenPrecio = OrigenPrecio.Precios;
+            _origenPrecio = OrigenPrecio.PRECIOS;
             //--
-            _tipo = TipoArticulo.Producto;
+            _tipo = TipoArticulo.PRODUCTO;
             //--
-            _status = Status.A;
+            _status = Status.ACTIVO;
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace Evlatia.Entities
             //--
             _tipo = TipoArticuloHelper.FromReader(reader, "CveTipo", "P");
             //--
-            _status = GetStatus(reader, "cvestatus", Status.A);
+            _status = GetStatus(reader, "cvestatus", Status.ACTIVO);
         }
 
         #endregion

@@ -31,7 +31,7 @@ namespace Evlatia.Entities
             //--
             _nombre = string.Empty;
             //--
-            _status = Status.A;
+            _status = Status.ACTIVO;
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace Evlatia.Entities
             //--
             _nombre = GetString(reader, "nombre");
             //--
-            _status = GetStatus(reader, "cvestatus", Status.A);
+            _status = GetStatus(reader, "cvestatus", Status.ACTIVO);
         }
 
         #endregion

@@ -37,7 +37,7 @@ namespace Evlatia.Entities
             //--
             _tipo = TipoPrecio.MENUDEO;
             //--
-            _status = Status.A;
+            _status = Status.ACTIVO;
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace Evlatia.Entities
             //--
             _tipo = TipoPrecioHelper.FromReader(reader);
             //--
-            _status = GetStatus(reader, "cvestatus", Status.A);
+            _status = GetStatus(reader, "cvestatus", Status.ACTIVO);
         }
 
         #endregion
