@@ -342,8 +342,8 @@ namespace Evlatia.Entities
             _descripcion = Entity.GetString(reader, "Descripcion", string.Empty);
             _resumen = Entity.GetString(reader, "DescripcionCorta", string.Empty);
             _genesys = Entity.GetString(reader, "ClaveGenesys", string.Empty);
-            _descontinuado = Entidad.GetLogical(reader, "CveDescontinuado", Logical.SI);
-            _liquidacion = Entidad.GetLogical(reader, "CveLiquidacion", Logical.SI);
+            _descontinuado = Entidad.GetLogical(reader, "CveDescontinuado", Logical.NO);
+            _liquidacion = Entidad.GetLogical(reader, "CveLiquidacion", Logical.NO);
             _tipo = TipoArticuloHelper.FromReader(reader, "CveTipo", "P");
             _origenPrecio = OrigenPrecioHelper.FromReader(reader, "OrigenPrecio", "PRECIOS");
             _tipoEntrega = TipoEntregaHelper.FromReader(reader, "CveEntrega", "S");

@@ -8,7 +8,7 @@ namespace Evlatia.Entities
     /// </summary>
     public enum TipoPrecio
     {
-        Todos = 0,
+        TODOS = 0,
         MENUDEO = 1,
         MAYOREO = 2
     }

@@ -18,7 +18,7 @@ namespace Evlatia.Entities.Tests
                 new object[] { null, null, "K", "I" }));
 
             Articulo a = articulos[0], b = articulos[1];
-            Assert.Equal((1u, 0u, "SM-100", "", Logical.SI, Logical.SI, TipoArticulo.PRODUCTO, OrigenPrecio.PRECIOS, TipoEntrega.SUCURSAL, Status.ACTIVO),
+            Assert.Equal((1u, 0u, "SM-100", "", Logical.NO, Logical.NO, TipoArticulo.PRODUCTO, OrigenPrecio.PRECIOS, TipoEntrega.SUCURSAL, Status.ACTIVO),
                 (a.Id, a.IdLinea, a.Modelo, a.Linea, a.Descontinuado, a.Liquidacion, a.Tipo, a.OrigenPrecio, a.TipoEntrega, a.Status));
             Assert.Equal((0u, "", TipoArticulo.PAQUETE, Status.INACTIVO), (b.Id, b.Modelo, b.Tipo, b.Status));
 
@@ -51,6 +51,7 @@ namespace Evlatia.Entities.Tests
             Assert.Equal(StatusCambioPrecio.APLICADO, StatusCambioPrecioHelper.FromString("APLICADO"));
             Assert.Equal(OrigenPrecio.PRECIOS, OrigenPrecioHelper.FromString("PRECIOS"));
             Assert.Equal(TipoEntrega.DOMICILIO, TipoEntregaHelper.FromString("domicilio"));
+            Assert.Equal(TipoPrecio.TODOS, TipoPrecioHelper.FromString("todos"));
 
             Assert.Equal(TipoArticulo.PAQUETE, TipoArticuloHelper.FromString("k"));
             Assert.Equal(TipoEntrega.SUCURSAL, TipoEntregaHelper.FromString("s"));
