@@ -162,7 +162,7 @@ namespace Evlatia.Entities
         {
             this.Extract(reader);
         }
-        #region Métodos de la interface IListEntity
+        #region Métodos de la interface IEntityList
         /// <summary>
         /// Extrae los datos del IDataReader para poblar la colección.
         /// </summary>
